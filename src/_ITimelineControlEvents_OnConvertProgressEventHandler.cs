@@ -1,0 +1,7 @@
+namespace TimelineAxLib
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public delegate void _ITimelineControlEvents_OnConvertProgressEventHandler(int progress);
+}
