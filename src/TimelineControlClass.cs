@@ -172,5 +172,11 @@ namespace TimelineAxLib
         public virtual extern void SetPicinPicParam(int iOffsetX, int iOffsetY, int iWidth, int iHeight);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x98)]
         public virtual extern int AddImageClipTransparent(int trackIndex, [MarshalAs(UnmanagedType.BStr)] string fileName, int BgImageWidth, int BgImageHeight, [ComAliasName("stdole.OLE_COLOR")] uint TranColor, int iLeftImage, int iTopImage, int iWidthImage, int iHeightImage, float clipStartTime, float clipStopTime);
+        public virtual extern event _ITimelineControlEvents_OnClickClipEventHandler OnClickClip;
+        public virtual extern event _ITimelineControlEvents_OnUpdateEventHandler OnUpdate;
+        public virtual extern event _ITimelineControlEvents_OnPlayingEventHandler OnPlaying;
+        public virtual extern event _ITimelineControlEvents_OnPlayingCompletedEventHandler OnPlayingCompleted;
+        public virtual extern event _ITimelineControlEvents_OnConvertProgressEventHandler OnConvertProgress;
+        public virtual extern event _ITimelineControlEvents_OnConvertCompletedEventHandler OnConvertCompleted;
     }
 }
