@@ -20,7 +20,7 @@ class Program
             control.GetMediaInfo(args[i], out float duration, out int width, out int height, out _, out _, out _, out int rate, out _, out int videos, out int audios, out string container, out string video, out string audio);
             if (videos + audios == 0) { Console.WriteLine($"{args[i]}: can't be read, skipped"); continue; }
             Console.WriteLine($"{args[i]}: {container} {duration} s, {videos} video {width}x{height} {video}, {audios} audio {rate} Hz {audio}");
-            if (end > 0) control.AddTransition(0, control.GetDESTransition(0), end - 0.5f, end + 0.5f, "", 1, 0);
+            if (end > 0) control.AddTransition(control.GetTransitionTrackIndex(), control.GetDESTransition(0), end - 0.5f, end + 0.5f, "", control.GetVideo1TrackIndex(), 0);
             if (videos > 0) control.AddVideoClip(control.GetVideo1TrackIndex(), args[i], end, end + duration, 0, 0);
             if (audios > 0) control.AddAudioClip(control.GetAudio1TrackIndex(), args[i], end, end + duration, 0, 1);
             end += duration;

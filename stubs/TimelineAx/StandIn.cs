@@ -144,7 +144,7 @@ namespace TimelineAx
         public void Stop() { playing = false; position = 0; }
         public void Seek(int iPos) => position = iPos;
 
-        // The control's own window (preview, tracks, theme, images): the stand-in has none.
+        // These change only the control's own window, which the stand-in doesn't have.
         public void SetPreviewWnd(int hwnd) { }
         public void SetPreviewWndSize(int iPercent) { }
         public void SetTrackVisible(int trackIndex, int visibility) { }
